@@ -1,0 +1,33 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Microsoft.VisualC;
+
+[StructLayout(LayoutKind.Sequential, Size = 4), DebugInfoInPDB, MiscellaneousBits(64), NativeCppClass]
+public struct ProgramHandle
+{
+	[SpecialName]
+	public unsafe static void CopyHandle(ProgramHandle* target, ProgramHandle* source)
+	{
+		// The target receives the same native pointer as the source, so both handles refer to one
+		// object.
+		EPGObject* cpBlock = *(EPGObject**)source;
+		*(EPGObject**)target = cpBlock;
+		// A null source leaves the target null and makes no native call.
+		if (cpBlock != null)
+		{
+			Module1.om(cpBlock);
+		}
+	}
+
+	[SpecialName]
+	public static unsafe void ReleaseHandle(ProgramHandle* handle)
+	{
+		EPGObject* epgObject = *(EPGObject**)handle;
+		// A null handle is skipped, so releasing an empty handle does nothing.
+		if (epgObject != null)
+		{
+			Module1.oh(epgObject);
+		}
+	}
+}
