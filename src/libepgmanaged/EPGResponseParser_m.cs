@@ -8,6 +8,14 @@ namespace libepgmanaged
 	{
 		private EPGResponseParser* realParser;
 
+		public EPGResponseParser_m(AggregateProgramStore_m store, string response)
+		{
+			this.realParser = (EPGResponseParser*)Marshal.AllocHGlobal(sizeof(EPGResponseParser));
+			*this.realParser = default(EPGResponseParser);
+			this.realParser->parser.response = (char*)Marshal.StringToHGlobalUni(response);
+			this.realParser->parser.store = store.realProgramStore;
+		}
+
 		public unsafe void Parse()
 		{
 			// The native parser is passed as an EPGXmlParser pointer.
@@ -28,6 +36,8 @@ namespace libepgmanaged
 
 		public void ReleaseUnmanaged()
 		{
+			Marshal.FreeHGlobal((IntPtr)this.realParser->parser.response);
+			Marshal.FreeHGlobal((IntPtr)this.realParser);
 			GC.SuppressFinalize(this);
 		}
 	}

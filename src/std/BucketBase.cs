@@ -1,0 +1,7 @@
+namespace std
+{
+	// The base that an iterator is copied through.
+	internal struct BucketBase
+	{
+	}
+}
