@@ -1,7 +1,7 @@
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// The failure flag sits at byte offset 56, where EPGResponseParser_m.ParseFailed reads it.
+/// The failure flag sits at byte offset 56 of the native parser.
 /// </summary>
 [StructLayout(LayoutKind.Explicit)]
 internal unsafe struct EPGXmlParser

@@ -28,9 +28,8 @@ namespace libepgmanaged
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				// Byte offset 56 of the native parser holds the failure flag, and any nonzero
-				// value means failure.
-				return *((byte*)this.realParser + 56) != 0;
+				// Any nonzero failure flag means failure.
+				return this.realParser->parser.failed != 0;
 			}
 		}
 
