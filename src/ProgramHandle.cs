@@ -10,12 +10,12 @@ public struct ProgramHandle
 	{
 		// The target receives the same native pointer as the source, so both handles refer to one
 		// object.
-		EPGObject* cpBlock = *(EPGObject**)source;
-		*(EPGObject**)target = cpBlock;
+		EPGObject* epgObject = *(EPGObject**)source;
+		*(EPGObject**)target = epgObject;
 		// A null source leaves the target null and makes no native call.
-		if (cpBlock != null)
+		if (epgObject != null)
 		{
-			Module1.om(cpBlock);
+			Module1.om(epgObject);
 		}
 	}
 
